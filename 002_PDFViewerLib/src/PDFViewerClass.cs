@@ -210,5 +210,159 @@ namespace PDFViewerLib
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(81)]
 		public virtual extern void PDFClearStamp();
+		/// <summary>
+		/// The properties carry the same DispIds as on _DPDFViewer.
+		/// </summary>
+		[DispId(12)]
+		public virtual extern short TotalPage
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(16), ComAliasName("System.UInt32")]
+		public virtual extern uint BackgroudColor
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(19)]
+		public virtual extern string LicenseKey
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(22)]
+		public virtual extern float RotateAngle
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(23)]
+		public virtual extern string Password
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(41)]
+		public virtual extern bool EnablePanning
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(42)]
+		public virtual extern double Zoom
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(44)]
+		public virtual extern bool Border
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(49)]
+		public virtual extern bool HighlightAllMatchedText
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(69)]
+		public virtual extern bool FastWebAccess
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(70)]
+		public virtual extern bool SearchedTextToClipboard
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(71)]
+		public virtual extern string PDFGetKeyword
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(72)]
+		public virtual extern string PDFGetTitle
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(73)]
+		public virtual extern string PDFGetAuthor
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(74)]
+		public virtual extern string PDFGetSubject
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(75)]
+		public virtual extern string PDFGetProducer
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(76)]
+		public virtual extern string PDFGetCreationDate
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(77)]
+		public virtual extern string PDFGetModifyDate
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		[DispId(78)]
+		public virtual extern double PDFGetVersionNo
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set;
+		}
+
+		/// <summary>
+		/// The events of _DPDFViewerEvents_Event. The runtime routes each add and remove to
+		/// _DPDFViewerEvents_EventProvider through the interface's ComEventInterface attribute.
+		/// </summary>
+		[method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern event _DPDFViewerEvents_OnPrintEventHandler OnPrint;
+
+		[method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern event _DPDFViewerEvents_OnMouseWheelEventHandler OnMouseWheel;
+
+		[method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern event _DPDFViewerEvents_MMouseButtonDblClkEventHandler MMouseButtonDblClk;
+
+		[method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern event _DPDFViewerEvents_MMouseButtonUpEventHandler MMouseButtonUp;
+
+		[method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public virtual extern event _DPDFViewerEvents_MMouseButtonDownEventHandler MMouseButtonDown;
 	}
 }

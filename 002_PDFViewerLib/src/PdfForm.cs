@@ -166,6 +166,72 @@ namespace PDFViewerLib
         bool PDFAddStamp(int iPage, int iIconIndex, int iLeft, int iTop, int iWidth, int iHeight, int iColorIndex, [MarshalAs(UnmanagedType.BStr)] string strStampText);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x51)]
         void PDFClearStamp();
+        /// <summary>
+        /// The properties are read and written through IDispatch by DispId, like the methods.
+        /// BackgroudColor is an OLE colour, which AxPDFViewer converts to and from Color.
+        /// </summary>
+        [DispId(12)]
+        short TotalPage { get; set; }
+        [DispId(16), ComAliasName("System.UInt32")]
+        uint BackgroudColor { get; set; }
+        [DispId(19)]
+        string LicenseKey { get; set; }
+        [DispId(22)]
+        float RotateAngle { get; set; }
+        [DispId(23)]
+        string Password { get; set; }
+        [DispId(41)]
+        bool EnablePanning { get; set; }
+        [DispId(42)]
+        double Zoom { get; set; }
+        [DispId(44)]
+        bool Border { get; set; }
+        [DispId(49)]
+        bool HighlightAllMatchedText { get; set; }
+        [DispId(69)]
+        bool FastWebAccess { get; set; }
+        [DispId(70)]
+        bool SearchedTextToClipboard { get; set; }
+        [DispId(71)]
+        string PDFGetKeyword { get; set; }
+        [DispId(72)]
+        string PDFGetTitle { get; set; }
+        [DispId(73)]
+        string PDFGetAuthor { get; set; }
+        [DispId(74)]
+        string PDFGetSubject { get; set; }
+        [DispId(75)]
+        string PDFGetProducer { get; set; }
+        [DispId(76)]
+        string PDFGetCreationDate { get; set; }
+        [DispId(77)]
+        string PDFGetModifyDate { get; set; }
+        [DispId(78)]
+        double PDFGetVersionNo { get; set; }
+    }
+
+    /// <summary>
+    /// The control's events as .NET events. A subscription on the control goes through the
+    /// ComEventInterface attribute to _DPDFViewerEvents_EventProvider, which connects a sink to the
+    /// _DPDFViewerEvents connection point.
+    /// </summary>
+    [ComVisible(false), TypeLibType((short) 0x10), ComEventInterface(typeof(_DPDFViewerEvents), typeof(_DPDFViewerEvents_EventProvider))]
+    public interface _DPDFViewerEvents_Event
+    {
+        event _DPDFViewerEvents_OnPrintEventHandler OnPrint;
+        event _DPDFViewerEvents_OnMouseWheelEventHandler OnMouseWheel;
+        event _DPDFViewerEvents_MMouseButtonDblClkEventHandler MMouseButtonDblClk;
+        event _DPDFViewerEvents_MMouseButtonUpEventHandler MMouseButtonUp;
+        event _DPDFViewerEvents_MMouseButtonDownEventHandler MMouseButtonDown;
+    }
+
+    /// <summary>
+    /// The coclass interface. It carries _DPDFViewer's Guid, and CoClass makes new PDFViewer()
+    /// create PDFViewerClass, that is, the control registered under its CLSID.
+    /// </summary>
+    [ComImport, Guid("43C2609A-EFF2-4F8F-AD79-2CD55A981DA8"), CoClass(typeof(PDFViewerClass))]
+    public interface PDFViewer : _DPDFViewer, _DPDFViewerEvents_Event
+    {
     }
 
     /// <summary>
