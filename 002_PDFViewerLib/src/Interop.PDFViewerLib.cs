@@ -469,8 +469,8 @@ namespace PDFViewerLib
 		public void Dispose()
         {
             this.Finalize();
-            // After cleanup has run here, this stops the garbage collector from calling the
-            // finalizer a second time.
+            // Finalize is a plain method that only this call runs; the garbage collector never
+            // does, so SuppressFinalize has no second run to stop.
             GC.SuppressFinalize(this);
         }
     }
