@@ -9,7 +9,7 @@ namespace PDFViewerLib
     /// DispId, so the numbers 1 to 5 must not change. A host sink implements this interface to
     /// receive the calls.
     /// </summary>
-    [ComImport, Guid("DEFCD3C6-85F0-4DA7-9E10-0F4D65CC1A3D"), TypeLibType((short) 0x1000), InterfaceType((short) 2)]
+    [ComImport, Guid("DEFCD3C6-85F0-4DA7-9E10-0F4D65CC1A3D"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DPDFViewerEvents
     {
         /// <summary>
@@ -33,12 +33,12 @@ namespace PDFViewerLib
     }
 
     /// <summary>
-    /// Dispatch-only binding for the control's main interface. InterfaceType 2 is IDispatch and
-    /// TypeLibType 0x1000 is the dispatchable flag. Calls are matched by each member's DispId, not
-    /// by position, so members may be reordered. Each DispId and the Guid must stay exactly as the
-    /// control's type library declares them, or the call reaches another member or fails.
+    /// Dispatch-only binding for the control's main interface. Calls are matched by each member's
+    /// DispId, not by position, so members may be reordered. Each DispId and the Guid must stay
+    /// exactly as the control's type library declares them, or the call reaches another member or
+    /// fails.
     /// </summary>
-    [ComImport, Guid("43C2609A-EFF2-4F8F-AD79-2CD55A981DA8"), TypeLibType((short) 0x1000), InterfaceType((short) 2)]
+    [ComImport, Guid("43C2609A-EFF2-4F8F-AD79-2CD55A981DA8"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DPDFViewer
     {
         /// <summary>
@@ -215,7 +215,7 @@ namespace PDFViewerLib
     /// ComEventInterface attribute to _DPDFViewerEvents_EventProvider, which connects a sink to the
     /// _DPDFViewerEvents connection point.
     /// </summary>
-    [ComVisible(false), TypeLibType((short) 0x10), ComEventInterface(typeof(_DPDFViewerEvents), typeof(_DPDFViewerEvents_EventProvider))]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden), ComEventInterface(typeof(_DPDFViewerEvents), typeof(_DPDFViewerEvents_EventProvider))]
     public interface _DPDFViewerEvents_Event
     {
         event _DPDFViewerEvents_OnPrintEventHandler OnPrint;
