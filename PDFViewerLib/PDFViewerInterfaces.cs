@@ -101,70 +101,70 @@ namespace PDFViewerLib
         string PrinterGetDefaultPrinterName();
         [DispId(32), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool PrinterSetPageRange(short iFirstPage, short iLastPage);
-        [DispId(0x24), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(36), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool PrinterSetPageOrientation(short iMode);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x22)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(34)]
         bool PrinterSetPrinterName([MarshalAs(UnmanagedType.BStr)] string strPrinterName);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x25)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(37)]
         bool PrinterOpenPDF([MarshalAs(UnmanagedType.BStr)] string strFile);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x26)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(38)]
         void PrinterClosePDF();
-        [DispId(0x27), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(39), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void FitWindow();
-        [DispId(0x28), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(40), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         short SaveBitmapsBySize([MarshalAs(UnmanagedType.BStr)] string strSaveFileName, short iPageNo, double iScale);
-        [DispId(0x2b), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(43), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool IsEncrypted();
-        [DispId(0x2e), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(46), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void PrinterSetPageSize(short iPageSize);
-        [DispId(0x2f), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(47), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void PrinterSetPageSource(short iPageSource);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x30)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(48)]
         bool ExportText([MarshalAs(UnmanagedType.BStr)] string strTextFileName, short iPage, short iOutputType);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(50)]
         short GetCurrentPage();
-        [DispId(0x33), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(51), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void SetControlFocus();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x34)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(52)]
         bool PDFFormFieldsSetText(short index, [MarshalAs(UnmanagedType.BStr)] string strText);
-        [DispId(0x35), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(53), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool PDFFormFieldsUpdate([MarshalAs(UnmanagedType.BStr)] string strOutputPDFFile);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x36)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(54)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string PDFFormFieldsLabel(short index);
         [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x37)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(55)]
         string PDFFormFieldsName(short index);
         [return: MarshalAs(UnmanagedType.BStr)]
-        [DispId(0x39), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(57), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         string PDFFormFieldsText(short index);
-        [DispId(0x3a), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(58), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         short PDFFormFieldsIsCheck(short index);
-        [DispId(0x38), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(56), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         short PDFFormFieldsCount();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(60)]
         short PDFFormFieldsCboListBoxIndex(short index);
-        [DispId(0x3d), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(61), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool PDFFormFieldsSetChecked(short index, short iChecked);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x3e)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(62)]
         bool PDFFormFieldsSetCboListBoxIndex(short index, short iSelCboListIndex);
-        [DispId(0x3f), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(63), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         short PDFFormFieldsWidgetType(short index);
-        [DispId(0x40), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(64), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         short SaveBitmapsEx([MarshalAs(UnmanagedType.BStr)] string strSaveFileName, int iImageType);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x41)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(65)]
         short SaveBitmapsBySizeEx([MarshalAs(UnmanagedType.BStr)] string strSaveFileName, short iPageNo, double iScale, int iImageType);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x42)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(66)]
         bool SavePDFWithDeletePage([MarshalAs(UnmanagedType.BStr)] string strOutputPDFFile, int iDelStartPage, int iDelEndPage);
-        [DispId(0x43), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(67), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool SavePDF([MarshalAs(UnmanagedType.BStr)] string strOutputPDFFile);
-        [DispId(0x44), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(68), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool SavePDFWithPassword([MarshalAs(UnmanagedType.BStr)] string strOutputPDFFile, int iEncryptMode, [MarshalAs(UnmanagedType.BStr)] string strOwnerPassword, [MarshalAs(UnmanagedType.BStr)] string strUserPassword);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x4f)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(79)]
         void EmptyClipboard();
         [DispId(80), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         bool PDFAddStamp(int iPage, int iIconIndex, int iLeft, int iTop, int iWidth, int iHeight, int iColorIndex, [MarshalAs(UnmanagedType.BStr)] string strStampText);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x51)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(81)]
         void PDFClearStamp();
         /// <summary>
         /// The properties are read and written through IDispatch by DispId, like the methods.
