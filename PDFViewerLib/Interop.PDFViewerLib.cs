@@ -32,27 +32,28 @@ namespace PDFViewerLib
         public int m_dwCookie;
         
         /// <summary>
-        /// The page range and UI flag are forwarded unchanged as the viewer supplied them.
+        /// The page, the page count and the finish flag are forwarded unchanged as the viewer
+        /// supplied them.
         /// </summary>
-        public void OnPrint(short nPageStart, short nPageEnd, bool bUIShown)
+        public void OnPrint(short iPage, short iTotalPage, bool bIsFinish)
         {
             // Events with no subscribed handler on this sink are ignored, not raised on a null
             // delegate.
             if ((this.m_OnPrintDelegate != null))
             {
-                this.m_OnPrintDelegate(nPageStart, nPageEnd, bUIShown);
+                this.m_OnPrintDelegate(iPage, iTotalPage, bIsFinish);
             }
         }
         
         /// <summary>
-        /// The key states, button states, position and zDelta are forwarded unchanged. The sign of
-        /// zDelta gives the wheel direction.
+        /// The key and button states, the wheel delta and the position are forwarded unchanged. The
+        /// sign of iDelta gives the wheel direction.
         /// </summary>
-        public void OnMouseWheel(bool Shift, bool Ctrl, bool Alt, bool LeftButton, bool RightButton, short X, short Y, short zDelta)
+        public void OnMouseWheel(bool bControlDown, bool bLButtonDown, bool bMButtonDown, bool bRButtonDown, bool bShitfDown, short iDelta, short iX, short iY)
         {
             if ((this.m_OnMouseWheelDelegate != null))
             {
-                this.m_OnMouseWheelDelegate(Shift, Ctrl, Alt, LeftButton, RightButton, X, Y, zDelta);
+                this.m_OnMouseWheelDelegate(bControlDown, bLButtonDown, bMButtonDown, bRButtonDown, bShitfDown, iDelta, iX, iY);
             }
         }
         
