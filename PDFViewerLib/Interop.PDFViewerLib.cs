@@ -121,11 +121,11 @@ namespace PDFViewerLib
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-            // These bytes are the IID of the viewer's outgoing event interface.
+            // This is the IID of the viewer's outgoing event interface.
             // FindConnectionPoint uses it to select the connection point that raises the events
             // the sink implements.
-            System.Guid tmp_guid = new System.Guid(new byte[] { 198, 211, 252, 222, 240, 133, 167, 77, 158, 16, 15, 77, 101, 204, 26, 61 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pConnectionPoint);
+            System.Guid eventsIid = typeof(_DPDFViewerEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out pConnectionPoint);
             this.m_ConnectionPoint = pConnectionPoint;
             // A fresh list is created each time Init runs. That happens on the first subscription
             // and again after the last handler has been removed.
