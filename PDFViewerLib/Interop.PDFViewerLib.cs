@@ -39,7 +39,7 @@ namespace PDFViewerLib
         {
             // Events with no subscribed handler on this sink are ignored, not raised on a null
             // delegate.
-            if ((this.m_OnPrintDelegate != null))
+            if (this.m_OnPrintDelegate != null)
             {
                 this.m_OnPrintDelegate(iPage, iTotalPage, bIsFinish);
             }
@@ -51,7 +51,7 @@ namespace PDFViewerLib
         /// </summary>
         public void OnMouseWheel(bool bControlDown, bool bLButtonDown, bool bMButtonDown, bool bRButtonDown, bool bShitfDown, short iDelta, short iX, short iY)
         {
-            if ((this.m_OnMouseWheelDelegate != null))
+            if (this.m_OnMouseWheelDelegate != null)
             {
                 this.m_OnMouseWheelDelegate(bControlDown, bLButtonDown, bMButtonDown, bRButtonDown, bShitfDown, iDelta, iX, iY);
             }
@@ -59,7 +59,7 @@ namespace PDFViewerLib
         
         public void MMouseButtonDblClk()
         {
-            if ((this.m_MMouseButtonDblClkDelegate != null))
+            if (this.m_MMouseButtonDblClkDelegate != null)
             {
                 this.m_MMouseButtonDblClkDelegate();
             }
@@ -67,7 +67,7 @@ namespace PDFViewerLib
         
         public void MMouseButtonUp()
         {
-            if ((this.m_MMouseButtonUpDelegate != null))
+            if (this.m_MMouseButtonUpDelegate != null)
             {
                 this.m_MMouseButtonUpDelegate();
             }
@@ -75,7 +75,7 @@ namespace PDFViewerLib
         
         public void MMouseButtonDown()
         {
-            if ((this.m_MMouseButtonDownDelegate != null))
+            if (this.m_MMouseButtonDownDelegate != null)
             {
                 this.m_MMouseButtonDownDelegate();
             }
@@ -140,7 +140,7 @@ namespace PDFViewerLib
             {
                 // The connection point is looked up lazily on the first subscription, not in the
                 // constructor.
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -164,20 +164,19 @@ namespace PDFViewerLib
             {
                 // The list is null before the first add and after the last remove. Removing in
                 // either state does nothing.
-                if ((this.m_aEventSinkHelpers != null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if ((0 < count))
+                    if (0 < count)
                     {
                         while (true)
                         {
-                            _DPDFViewerEvents_SinkHelper helper = ((_DPDFViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            _DPDFViewerEvents_SinkHelper helper = (_DPDFViewerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                             // Delegate.Equals matches on both target and method. Only the first
                             // matching sink is removed, so a handler added twice must be removed
                             // twice.
-                            if (((helper.m_OnPrintDelegate != null) 
-                                        && (helper.m_OnPrintDelegate.Equals(value) == true)))
+                            if (helper.m_OnPrintDelegate != null && helper.m_OnPrintDelegate.Equals(value))
                             {
                                 // The helper is taken out of the list before Unadvise is called.
                                 // If Unadvise throws, the list no longer refers to a sink that may
@@ -187,7 +186,7 @@ namespace PDFViewerLib
                                 // count was read before RemoveAt, so count == 1 means the list is
                                 // now empty. The connection point is released and both fields are
                                 // nulled, so the next add goes through Init again.
-                                if ((count == 1))
+                                if (count == 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -198,8 +197,8 @@ namespace PDFViewerLib
                             }
                             // A handler that was never added runs the index past count and leaves
                             // without changing anything.
-                            index = (index + 1);
-                            if ((index >= count))
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -216,7 +215,7 @@ namespace PDFViewerLib
         {
             lock (this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -237,21 +236,20 @@ namespace PDFViewerLib
         {
             lock (this)
             {
-                if ((this.m_aEventSinkHelpers != null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if ((0 < count))
+                    if (0 < count)
                     {
                         while (true)
                         {
-                            _DPDFViewerEvents_SinkHelper helper = ((_DPDFViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((helper.m_OnMouseWheelDelegate != null) 
-                                        && (helper.m_OnMouseWheelDelegate.Equals(value) == true)))
+                            _DPDFViewerEvents_SinkHelper helper = (_DPDFViewerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (helper.m_OnMouseWheelDelegate != null && helper.m_OnMouseWheelDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if ((count == 1))
+                                if (count == 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -260,8 +258,8 @@ namespace PDFViewerLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
-                            if ((index >= count))
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -278,7 +276,7 @@ namespace PDFViewerLib
         {
             lock (this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -298,21 +296,20 @@ namespace PDFViewerLib
         {
             lock (this)
             {
-                if ((this.m_aEventSinkHelpers != null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if ((0 < count))
+                    if (0 < count)
                     {
                         while (true)
                         {
-                            _DPDFViewerEvents_SinkHelper helper = ((_DPDFViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((helper.m_MMouseButtonDblClkDelegate != null) 
-                                        && (helper.m_MMouseButtonDblClkDelegate.Equals(value) == true)))
+                            _DPDFViewerEvents_SinkHelper helper = (_DPDFViewerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (helper.m_MMouseButtonDblClkDelegate != null && helper.m_MMouseButtonDblClkDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if ((count == 1))
+                                if (count == 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -321,8 +318,8 @@ namespace PDFViewerLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
-                            if ((index >= count))
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -339,7 +336,7 @@ namespace PDFViewerLib
         {
             lock (this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -359,21 +356,20 @@ namespace PDFViewerLib
         {
             lock (this)
             {
-                if ((this.m_aEventSinkHelpers != null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if ((0 < count))
+                    if (0 < count)
                     {
                         while (true)
                         {
-                            _DPDFViewerEvents_SinkHelper helper = ((_DPDFViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((helper.m_MMouseButtonUpDelegate != null) 
-                                        && (helper.m_MMouseButtonUpDelegate.Equals(value) == true)))
+                            _DPDFViewerEvents_SinkHelper helper = (_DPDFViewerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (helper.m_MMouseButtonUpDelegate != null && helper.m_MMouseButtonUpDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if ((count == 1))
+                                if (count == 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -382,8 +378,8 @@ namespace PDFViewerLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
-                            if ((index >= count))
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -400,7 +396,7 @@ namespace PDFViewerLib
         {
             lock (this)
             {
-                if ((this.m_ConnectionPoint == null))
+                if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
@@ -420,21 +416,20 @@ namespace PDFViewerLib
         {
             lock (this)
             {
-                if ((this.m_aEventSinkHelpers != null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if ((0 < count))
+                    if (0 < count)
                     {
                         while (true)
                         {
-                            _DPDFViewerEvents_SinkHelper helper = ((_DPDFViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((helper.m_MMouseButtonDownDelegate != null) 
-                                        && (helper.m_MMouseButtonDownDelegate.Equals(value) == true)))
+                            _DPDFViewerEvents_SinkHelper helper = (_DPDFViewerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (helper.m_MMouseButtonDownDelegate != null && helper.m_MMouseButtonDownDelegate.Equals(value))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if ((count == 1))
+                                if (count == 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -443,8 +438,8 @@ namespace PDFViewerLib
                                 }
                                 break;
                             }
-                            index = (index + 1);
-                            if ((index >= count))
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -461,7 +456,7 @@ namespace PDFViewerLib
         {
             // For a COM object this cast queries for IConnectionPointContainer. It throws
             // InvalidCastException if the object does not support it.
-            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
         
         /// <summary>

@@ -58,12 +58,12 @@ namespace PDFViewerLib
             {
                 try
                 {
-                    if ((this.m_ConnectionPoint != null))
+                    if (this.m_ConnectionPoint != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        for (int index = 0; (index < count); index = (index + 1))
+                        for (int index = 0; index < count; index++)
                         {
-                            _DPDFViewerEvents_SinkHelper helper = ((_DPDFViewerEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            _DPDFViewerEvents_SinkHelper helper = (_DPDFViewerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         }
                         Marshal.ReleaseComObject(this.m_ConnectionPoint);
