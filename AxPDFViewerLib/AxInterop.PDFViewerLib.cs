@@ -26,8 +26,7 @@ namespace AxPDFViewerLib
         /// against iTotalPage.
         /// </summary>
         public virtual void OnPrint(short iPage, short iTotalPage, bool bIsFinish) {
-            AxPDFViewerLib._DPDFViewerEvents_OnPrintEvent e = new AxPDFViewerLib._DPDFViewerEvents_OnPrintEvent(iPage, iTotalPage, bIsFinish);
-            this.parent.RaiseOnOnPrint(this.parent, e);
+            this.parent.RaiseOnOnPrint(this.parent, new _DPDFViewerEvents_OnPrintEvent(iPage, iTotalPage, bIsFinish));
         }
         
         /// <summary>
@@ -35,8 +34,7 @@ namespace AxPDFViewerLib
         /// field in the event argument class.
         /// </summary>
         public virtual void OnMouseWheel(bool bControlDown, bool bLButtonDown, bool bMButtonDown, bool bRButtonDown, bool bShitfDown, short iDelta, short iX, short iY) {
-            AxPDFViewerLib._DPDFViewerEvents_OnMouseWheelEvent e = new AxPDFViewerLib._DPDFViewerEvents_OnMouseWheelEvent(bControlDown, bLButtonDown, bMButtonDown, bRButtonDown, bShitfDown, iDelta, iX, iY);
-            this.parent.RaiseOnOnMouseWheel(this.parent, e);
+            this.parent.RaiseOnOnMouseWheel(this.parent, new _DPDFViewerEvents_OnMouseWheelEvent(bControlDown, bLButtonDown, bMButtonDown, bRButtonDown, bShitfDown, iDelta, iX, iY));
         }
         
         /// <summary>
@@ -44,18 +42,15 @@ namespace AxPDFViewerLib
         /// empty EventArgs.
         /// </summary>
         public virtual void MMouseButtonDblClk() {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnMMouseButtonDblClk(this.parent, e);
+            this.parent.RaiseOnMMouseButtonDblClk(this.parent, new System.EventArgs());
         }
         
         public virtual void MMouseButtonUp() {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnMMouseButtonUp(this.parent, e);
+            this.parent.RaiseOnMMouseButtonUp(this.parent, new System.EventArgs());
         }
         
         public virtual void MMouseButtonDown() {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnMMouseButtonDown(this.parent, e);
+            this.parent.RaiseOnMMouseButtonDown(this.parent, new System.EventArgs());
         }
     }
     
